@@ -762,6 +762,7 @@ namespace NotepadEnhanced.GUI.Forms {
         CheckBox chkDockRight;
         CheckBox chkHideWhenNoLines;
         Label label5;
+        Label label6;
         CheckBox chkAutoCloseFindAndOpen;
         ComboBox comboLanguageSelect;
         ToolTip toolTip;

@@ -202,10 +202,10 @@ namespace NotepadEnhanced.GUI.Panels
 
         private static string GetBottomLevelDirectory(string path)
         {
-            var components = path.Split('\\');
+            var components = path.Split('\\', Path.DirectorySeparatorChar);
 
             // Returns the parent folder name. For example, "C:\Users\a\notes.txt" gives "a" and
-            // "C:\x.txt" gives "C:". A path without a backslash is returned whole.
+            // "C:\x.txt" gives "C:". A path without a separator is returned whole.
             return components.Length >= 2 ? components[components.Length - 2] : path;
         }
 

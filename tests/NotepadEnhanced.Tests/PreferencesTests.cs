@@ -1,0 +1,111 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+using NotepadEnhanced.GUI.Controls;
+using NotepadEnhanced.GUI.Forms;
+using Xunit;
+
+namespace NotepadEnhanced.Tests
+{
+    public class PreferencesTests
+    {
+        public PreferencesTests()
+        {
+            UserSettings.Instance.Reset();
+            UserSettings.Instance.FadeInForms = false;
+            RecentFileQue.Initialize();
+            RecentFileQue.ClearRecentList();
+        }
+
+        [Fact]
+        public void DialogChangesEveryStripAtOnceAndStoresTheRestOnClosing()
+        {
+            var first = TestUi.WriteTempFile("a.txt", "one");
+            var second = TestUi.WriteTempFile("b.txt", "two");
+
+            using (var main = new MainForm(new[] { first, second }))
+            using (var preferences = new PreferenceForm(main))
+            {
+                main.Show();
+                preferences.Show(main);
+
+                TestUi.Field<NumericUpDown>(preferences, "nudNumberPadding").Value = 17;
+                Assert.All(main.LineNumberStrips, strip => Assert.Equal(17, strip.NumberPadding));
+
+                TestUi.Field<RadioButton>(preferences, "radioUnderlined").PerformClick();
+                Assert.All(main.LineNumberStrips, strip => Assert.Equal(LineNumberStyle.Boxed, strip.Style));
+
+                TestUi.Field<TextBox>(preferences, "txtSigInsert").Text = "Signed";
+                TestUi.Field<NumericUpDown>(preferences, "nudReadingWidth").Value = 750;
+                TestUi.Field<CheckBox>(preferences, "chkAutoWordSelection").Checked = true;
+                preferences.Close();
+
+                Assert.Equal("Signed", UserSettings.Instance.Signature);
+                Assert.Equal(750, UserSettings.Instance.ReadingWidth);
+                Assert.All(main.PlainTextBoxes, box => Assert.True(box.AutoWordSelection));
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void RecentFilesKeepTheNewestFirstWithinTheSize()
+        {
+            UserSettings.Instance.RecentQueSize = 2;
+            RecentFileQue.Add("one");
+            RecentFileQue.Add("two");
+            RecentFileQue.Add("one");
+            RecentFileQue.Add("three");
+            Assert.Equal(new[] { "three", "one" }, UserSettings.Instance.RecentFiles);
+
+            UserSettings.Instance.RecentQueSize = 1;
+            RecentFileQue.LimitQue();
+            Assert.Equal(new[] { "three" }, UserSettings.Instance.RecentFiles);
+        }
+
+        [Fact]
+        public void OpeningFilesFillsTheRecentListOnlyWhileItIsEnabled()
+        {
+            var file = TestUi.WriteTempFile("recent.txt", "text");
+
+            UserSettings.Instance.RecentFilesEnabled = false;
+            using (new MainForm(new[] { file }))
+                Assert.Empty(UserSettings.Instance.RecentFiles);
+
+            UserSettings.Instance.RecentFilesEnabled = true;
+            using (new MainForm(new[] { file }))
+                Assert.Equal(new[] { file }, UserSettings.Instance.RecentFiles);
+        }
+
+        [Fact]
+        public void SavedSettingsLoadBackInAFreshProgram()
+        {
+            UserSettings.Instance.Signature = "round trip";
+            UserSettings.Instance.LineNumStyle = LineNumberStyle.Boxed;
+            UserSettings.Instance.LnNumStyleColor = Color.Crimson;
+            UserSettings.Instance.RecentFiles.Add("kept.txt");
+            UserSettings.Instance.Save();
+
+            // A new application domain runs SettingsBase's loading again, as a new start would.
+            var domain = AppDomain.CreateDomain("fresh", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(ReadSettings);
+                Assert.Equal("round trip|Boxed|Crimson|kept.txt", domain.GetData("settings"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        private static void ReadSettings()
+        {
+            var settings = UserSettings.Instance;
+            AppDomain.CurrentDomain.SetData("settings", string.Join("|", settings.Signature, settings.LineNumStyle,
+                settings.LnNumStyleColor.Name, settings.RecentFiles.Single()));
+        }
+    }
+}
