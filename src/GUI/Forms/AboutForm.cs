@@ -1,4 +1,7 @@
+using System.ComponentModel;
 using System.Diagnostics;
+
+using NotepadEnhanced.Helpers;
 
 namespace NotepadEnhanced.GUI.Forms
 {
@@ -8,11 +11,18 @@ namespace NotepadEnhanced.GUI.Forms
     public static class AboutForm
     {
         /// <summary>
-        /// Opens the address in the default browser.
+        /// Opens the address in the default browser, or says why none could be started.
         /// </summary>
         public static void GotoAdress(string address)
         {
-            Process.Start(address);
+            try
+            {
+                Process.Start(address);
+            }
+            catch (Win32Exception ex)
+            {
+                MsgBox.Show(ex.Message);
+            }
         }
     }
 }
