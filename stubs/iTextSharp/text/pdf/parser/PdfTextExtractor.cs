@@ -2,8 +2,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text;
 using UglyToad.PdfPig.Content;
-using UglyToad.PdfPig.DocumentLayoutAnalysis.WordExtractor;
 
 namespace iTextSharp.text.pdf.parser
 {
@@ -11,9 +11,10 @@ namespace iTextSharp.text.pdf.parser
     public static class PdfTextExtractor
     {
         /// <summary>
-        ///     Returns the text of one page: the page's words (found by PdfPig) are grouped into lines
-        ///     by their baselines, lines run top to bottom, words left to right, words are separated by
-        ///     one space, and each line ends with "\n", so pages appended one after another keep their lines apart.
+        ///     Returns the text of one page: the page's letters (read by PdfPig) are grouped into lines
+        ///     by their baselines, lines run top to bottom and letters left to right. The spaces the page
+        ///     holds are kept as they are, a gap with no space in it becomes one space, and each line
+        ///     ends with "\n", so pages appended one after another keep their lines apart.
         /// </summary>
         /// <param name="reader">An open reader.</param>
         /// <param name="pageNumber">1-based page number.</param>
@@ -24,48 +25,66 @@ namespace iTextSharp.text.pdf.parser
                 throw new ArgumentNullException(nameof(reader));
             }
 
-            var page = reader.GetPage(pageNumber);
-            var words = page.GetWords(NearestNeighbourWordExtractor.Instance)
-                .Where(w => !string.IsNullOrWhiteSpace(w.Text) && w.Letters.Count > 0)
+            var letters = reader.GetPage(pageNumber).Letters
                 .OrderByDescending(Baseline)
-                .ThenBy(w => w.BoundingBox.Left);
+                .ThenBy(l => l.StartBaseLine.X);
 
-            var lines = new List<List<Word>>();
+            var lines = new List<List<Letter>>();
             var lineBaseline = 0.0;
             var lineSize = 0.0;
-            foreach (var word in words)
+            foreach (var letter in letters)
             {
-                var size = Size(word);
+                var size = Size(letter);
 
-                // A word joins the current line when its baseline is within half the font size of
+                // A letter joins the current line when its baseline is within half the font size of
                 // the line's first baseline; this keeps super- and subscripts on their line.
-                if (lines.Count > 0 && lineBaseline - Baseline(word) <= Math.Max(lineSize, size) / 2)
+                if (lines.Count > 0 && lineBaseline - Baseline(letter) <= Math.Max(lineSize, size) / 2)
                 {
-                    lines[lines.Count - 1].Add(word);
+                    lines[lines.Count - 1].Add(letter);
                     lineSize = Math.Max(lineSize, size);
                 }
                 else
                 {
-                    lines.Add(new List<Word> { word });
-                    lineBaseline = Baseline(word);
+                    lines.Add(new List<Letter> { letter });
+                    lineBaseline = Baseline(letter);
                     lineSize = size;
                 }
             }
 
-            return string.Concat(lines.Select(line =>
-                string.Join(" ", line.OrderBy(w => w.BoundingBox.Left).Select(w => w.Text)) + "\n"));
+            var text = new StringBuilder();
+            foreach (var line in lines)
+            {
+                Letter previous = null;
+                foreach (var letter in line.OrderBy(l => l.StartBaseLine.X))
+                {
+                    // A gap wider than a fifth of the font size, with no space drawn in it, parts
+                    // two words.
+                    if (previous != null && !string.IsNullOrWhiteSpace(previous.Value)
+                        && !string.IsNullOrWhiteSpace(letter.Value)
+                        && letter.StartBaseLine.X - previous.EndBaseLine.X > Size(letter) / 5)
+                    {
+                        text.Append(' ');
+                    }
+
+                    text.Append(letter.Value);
+                    previous = letter;
+                }
+
+                text.Append('\n');
+            }
+
+            return text.ToString();
         }
 
-        private static double Baseline(Word word)
+        private static double Baseline(Letter letter)
         {
-            return word.Letters[0].StartBaseLine.Y;
+            return letter.StartBaseLine.Y;
         }
 
-        private static double Size(Word word)
+        private static double Size(Letter letter)
         {
             // The font size as drawn; the glyph box height stands in if PdfPig has none.
-            var pointSize = word.Letters.Max(l => l.PointSize);
-            return pointSize > 0 ? pointSize : word.BoundingBox.Height;
+            return letter.PointSize > 0 ? letter.PointSize : letter.GlyphRectangle.Height;
         }
     }
 }
