@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -99,6 +100,38 @@ namespace NotepadEnhanced.Tests
             {
                 AppDomain.Unload(domain);
             }
+        }
+
+        [Fact]
+        public void RestartedProgramSelectsTheStoredLanguageInThePreferences()
+        {
+            UserSettings.Instance.Culture = "de";
+            UserSettings.Instance.Save();
+
+            var domain = AppDomain.CreateDomain("restarted", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(StartAndReadLanguage);
+                Assert.Equal(CultureInfo.GetCultureInfo("de").NativeName, domain.GetData("language"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        private static void StartAndReadLanguage()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "de"));
+            Application.Idle += (sender, e) =>
+            {
+                if (AppDomain.CurrentDomain.GetData("language") != null)
+                    return;
+                using (var preferences = new PreferenceForm((MainForm)Application.OpenForms[0]))
+                    AppDomain.CurrentDomain.SetData("language", TestUi.Field<ComboBox>(preferences, "comboLanguageSelect").SelectedItem);
+                Application.Exit();
+            };
+            typeof(MainForm).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
         }
 
         private static void ReadSettings()
