@@ -52,6 +52,38 @@ namespace NotepadEnhanced.Tests
         }
 
         [Fact]
+        public void RestoreDefaultsResetsTheStripsAndKeepsTheCulture()
+        {
+            UserSettings.Instance.Culture = "de";
+            var file = TestUi.WriteTempFile("restore.txt", "text");
+
+            using (var main = new MainForm(new[] { file }))
+            using (var preferences = new PreferenceForm(main))
+            {
+                main.Show();
+                preferences.Show(main);
+                TestUi.Field<NumericUpDown>(preferences, "nudNumberPadding").Value = 7;
+                TestUi.Field<RadioButton>(preferences, "radioUnderlined").PerformClick();
+                TestUi.Field<CheckBox>(preferences, "chkDockRight").Checked = true;
+                TestUi.Call(preferences, "chkDockRight_Click", null, EventArgs.Empty);
+                Assert.All(main.LineNumberStrips, strip => Assert.True(strip.DockToRight));
+
+                TestUi.Field<Button>(preferences, "btnRestore").PerformClick();
+
+                Assert.All(main.LineNumberStrips, strip =>
+                {
+                    Assert.Equal(4, strip.NumberPadding);
+                    Assert.Equal(LineNumberStyle.OffsetColors, strip.Style);
+                    Assert.False(strip.DockToRight);
+                });
+                Assert.Equal("de", UserSettings.Instance.Culture);
+                Assert.Equal(Environment.UserName, TestUi.Field<TextBox>(preferences, "txtSigInsert").Text);
+                preferences.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void RecentFilesKeepTheNewestFirstWithinTheSize()
         {
             UserSettings.Instance.RecentQueSize = 2;
@@ -100,6 +132,18 @@ namespace NotepadEnhanced.Tests
             {
                 AppDomain.Unload(domain);
             }
+        }
+
+        [Fact]
+        public void ClearDeletesTheSavedFileAndResetsTheValues()
+        {
+            UserSettings.Instance.Signature = "cleared";
+            UserSettings.Instance.Save();
+
+            UserSettings.Instance.Clear();
+
+            Assert.Empty(Directory.GetFiles(UserSettings.Instance.GetSaveDirectory()));
+            Assert.Equal(string.Empty, UserSettings.Instance.Signature);
         }
 
         [Fact]
