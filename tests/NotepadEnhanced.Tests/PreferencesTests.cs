@@ -121,17 +121,7 @@ namespace NotepadEnhanced.Tests
             UserSettings.Instance.RecentFiles.Add("kept.txt");
             UserSettings.Instance.Save();
 
-            // A new application domain runs SettingsBase's loading again, as a new start would.
-            var domain = AppDomain.CreateDomain("fresh", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                domain.DoCallBack(ReadSettings);
-                Assert.Equal("round trip|Boxed|Crimson|kept.txt", domain.GetData("settings"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            Assert.Equal("round trip|Boxed|Crimson|kept.txt", RunInFreshDomain(ReadSettings, "settings"));
         }
 
         [Fact]
@@ -152,11 +142,20 @@ namespace NotepadEnhanced.Tests
             UserSettings.Instance.Culture = "de";
             UserSettings.Instance.Save();
 
-            var domain = AppDomain.CreateDomain("restarted", null, AppDomain.CurrentDomain.SetupInformation);
+            Assert.Equal(CultureInfo.GetCultureInfo("de").NativeName, RunInFreshDomain(StartAndReadLanguage, "language"));
+        }
+
+        /// <summary>
+        /// Runs the callback in a new application domain, where SettingsBase loads the settings
+        /// again as a new start would, and returns the value it stored under the key.
+        /// </summary>
+        private static object RunInFreshDomain(CrossAppDomainDelegate callback, string key)
+        {
+            var domain = AppDomain.CreateDomain("fresh", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
-                domain.DoCallBack(StartAndReadLanguage);
-                Assert.Equal(CultureInfo.GetCultureInfo("de").NativeName, domain.GetData("language"));
+                domain.DoCallBack(callback);
+                return domain.GetData(key);
             }
             finally
             {

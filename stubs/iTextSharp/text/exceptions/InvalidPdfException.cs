@@ -9,13 +9,6 @@ namespace iTextSharp.text.exceptions
     /// </summary>
     public class InvalidPdfException : Exception
     {
-        /// <summary>Creates the exception with a message.</summary>
-        /// <param name="message">What was wrong with the file.</param>
-        public InvalidPdfException(string message)
-            : base(message)
-        {
-        }
-
         /// <summary>Creates the exception with a message and the PdfPig error behind it.</summary>
         /// <param name="message">What was wrong with the file.</param>
         /// <param name="innerException">The error PdfPig raised.</param>

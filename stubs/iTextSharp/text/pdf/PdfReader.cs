@@ -32,12 +32,7 @@ namespace iTextSharp.text.pdf
             }
             catch (Exception ex)
             {
-                if (_document != null)
-                {
-                    _document.Dispose();
-                    _document = null;
-                }
-
+                Close();
                 throw new InvalidPdfException("Not a valid PDF file: " + ex.Message, ex);
             }
         }

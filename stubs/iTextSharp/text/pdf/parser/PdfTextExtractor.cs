@@ -25,9 +25,7 @@ namespace iTextSharp.text.pdf.parser
                 throw new ArgumentNullException(nameof(reader));
             }
 
-            var letters = reader.GetPage(pageNumber).Letters
-                .OrderByDescending(Baseline)
-                .ThenBy(l => l.StartBaseLine.X);
+            var letters = reader.GetPage(pageNumber).Letters.OrderByDescending(Baseline);
 
             var lines = new List<List<Letter>>();
             var lineBaseline = 0.0;
@@ -84,7 +82,7 @@ namespace iTextSharp.text.pdf.parser
         private static double Size(Letter letter)
         {
             // The font size as drawn; the glyph box height stands in if PdfPig has none.
-            return letter.PointSize > 0 ? letter.PointSize : letter.GlyphRectangle.Height;
+            return letter.PointSize > 0 ? letter.PointSize : letter.BoundingBox.Height;
         }
     }
 }
