@@ -17,6 +17,7 @@ namespace NotepadEnhanced
         private readonly List<string> _finds = new List<string>();
         private bool _isFileFound, _canceled;
         private string _searchingPattern;
+        private string _userProfile;
         #endregion
 
         #region BackgroundWorker
@@ -34,6 +35,7 @@ namespace NotepadEnhanced
         {
             var userProfile = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
             var currentDirectory = Path.GetPathRoot(Application.StartupPath);
+            _userProfile = userProfile;
 
             return SearchUserDirOnly ? new[] { userProfile } : new[] { userProfile, currentDirectory };
         }
@@ -81,7 +83,12 @@ namespace NotepadEnhanced
 
             var sub = root.GetDirectories();
             for (i = 0; i < sub.Length; i++)
-                WalkDirectoryTree(sub[i]);
+                // The profile is walked first on its own, so the drive walk passes it by. Linked
+                // folders are not followed: they lead into trees walked where they stand, or back up
+                // the tree without end, as /proc/<pid>/root does on Linux.
+                if ((sub[i].Attributes & FileAttributes.ReparsePoint) == 0 &&
+                    !string.Equals(sub[i].FullName, _userProfile, StringComparison.OrdinalIgnoreCase))
+                    WalkDirectoryTree(sub[i]);
         }
         #endregion // BackgroundWorker
 

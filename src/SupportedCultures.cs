@@ -30,12 +30,21 @@ namespace NotepadEnhanced
                 // Always hard-append English since that's our 'default' language...
                 _cultures.Add(CultureInfo.GetCultureInfo("en"));
                 foreach (var sub in cultureDir.Select(dir => new DirectoryInfo(dir)))
-                    _cultures.Add(CultureInfo.GetCultureInfo(sub.Name));
+                {
+                    try
+                    {
+                        _cultures.Add(CultureInfo.GetCultureInfo(sub.Name));
+                    }
+                    catch (CultureNotFoundException ex)
+                    {
+                        // An unknown folder name is shown and passed over; the folders after it
+                        // are still listed.
+                        MsgBox.Show(ex.Message);
+                    }
+                }
             }
             catch (Exception ex)
             {
-                // An unknown folder name makes GetCultureInfo throw, which ends the loop and
-                // leaves the list holding only the cultures added before it.
                 MsgBox.Show(ex.Message);
             }
         }

@@ -1,4 +1,6 @@
+using System.ComponentModel;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
 
 using iTextSharp.text.pdf;
@@ -27,6 +29,32 @@ namespace NotepadEnhanced.Tests
             Assert.Equal("Page 1 first\nsecond of 1\nPage 2 first\nsecond of 2\nPage 3 first\nsecond of 3\n",
                 Parse(pdf, null));
             Assert.Equal("Page 2 first\nsecond of 2\nPage 3 first\nsecond of 3\n", Parse(pdf, 2));
+        }
+
+        [Fact]
+        public void AFailedExtractionIsShownAndKeepsTheFormOpen()
+        {
+            // Page 2 names a font its resources lack, which PdfPig cannot read.
+            var latin1 = Encoding.GetEncoding(28591);
+            var pdf = WriteThreePagePdf();
+            var text = latin1.GetString(File.ReadAllBytes(pdf));
+            var page2 = text.IndexOf("/F1 ", text.IndexOf("/F1 ", text.IndexOf("/Resources")) + 1);
+            File.WriteAllBytes(pdf, latin1.GetBytes(text.Remove(page2, 4).Insert(page2, "/F9 ")));
+
+            using (var form = new PdfParsingForm())
+            {
+                TestUi.SetField(form, "_pdfFileName", pdf);
+                TestUi.SetField(form, "_pdfReader", new PdfReader(pdf));
+                var worker = TestUi.Field<BackgroundWorker>(form, "backgroundWorker");
+
+                Assert.Equal(1, TestUi.AnswerMessageBoxes(DialogResult.OK, () =>
+                {
+                    TestUi.Call(form, "btnBeginParsing_Click", null, null);
+                    TestUi.PumpUntil(() => !worker.IsBusy);
+                }));
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.False(TestUi.Field<Button>(form, "btnBeginParsing").Enabled);
+            }
         }
 
         [Fact]

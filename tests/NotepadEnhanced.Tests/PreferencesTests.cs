@@ -54,7 +54,7 @@ namespace NotepadEnhanced.Tests
         [Fact]
         public void RestoreDefaultsResetsTheStripsAndKeepsTheCulture()
         {
-            UserSettings.Instance.Culture = "de";
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "de"));
             var file = TestUi.WriteTempFile("restore.txt", "text");
 
             using (var main = new MainForm(new[] { file }))
@@ -62,13 +62,20 @@ namespace NotepadEnhanced.Tests
             {
                 main.Show();
                 preferences.Show(main);
+                // The user picks Deutsch and declines the restart.
+                var languages = TestUi.Field<ComboBox>(preferences, "comboLanguageSelect");
+                Assert.Equal(1, TestUi.AnswerMessageBoxes(DialogResult.No, () =>
+                    languages.SelectedItem = CultureInfo.GetCultureInfo("de").NativeName));
+                Assert.Equal("de", UserSettings.Instance.Culture);
                 TestUi.Field<NumericUpDown>(preferences, "nudNumberPadding").Value = 7;
                 TestUi.Field<RadioButton>(preferences, "radioUnderlined").PerformClick();
                 TestUi.Field<CheckBox>(preferences, "chkDockRight").Checked = true;
                 TestUi.Call(preferences, "chkDockRight_Click", null, EventArgs.Empty);
                 Assert.All(main.LineNumberStrips, strip => Assert.True(strip.DockToRight));
 
-                TestUi.Field<Button>(preferences, "btnRestore").PerformClick();
+                // Refilling the language list neither stores a culture nor asks to restart.
+                Assert.Equal(0, TestUi.AnswerMessageBoxes(DialogResult.No, () =>
+                    TestUi.Field<Button>(preferences, "btnRestore").PerformClick()));
 
                 Assert.All(main.LineNumberStrips, strip =>
                 {

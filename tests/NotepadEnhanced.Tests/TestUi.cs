@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -60,6 +62,30 @@ namespace NotepadEnhanced.Tests
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
+        }
+
+        /// <summary>
+        /// Gives the answer to each message box that opens while the action runs, and returns how
+        /// many opened.
+        /// </summary>
+        public static int AnswerMessageBoxes(DialogResult answer, Action action)
+        {
+            // A timer, since Mono raises no Idle in a modal loop that DoEvents started.
+            var boxes = new HashSet<Form>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 20 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        boxes.Add(box);
+                        box.DialogResult = answer;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return boxes.Count;
         }
 
         public static string WriteTempFile(string name, string text)

@@ -47,6 +47,12 @@ namespace NotepadEnhanced.GUI.Forms
 
                 try
                 {
+                    // The reader of a file picked before is closed before it is replaced.
+                    if (_pdfReader != null)
+                    {
+                        _pdfReader.Close();
+                    }
+
                     // Create a PdfReader Object with the select file name
                     _pdfReader = new PdfReader(_pdfFileName);
 
@@ -260,6 +266,16 @@ namespace NotepadEnhanced.GUI.Forms
         //Background Worker Complete, use RunWorkerCompleted
         private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // A failed extraction or cleanup leaves the form open as a failed pick does, so that no
+            // partial text is taken for the PDF's.
+            if (e.Error != null)
+            {
+                progressBar.Visible = false;
+                ResetUi();
+                MsgBox.Show(e.Error.Message);
+                return;
+            }
+
             // Setting DialogResult closes the modal form, after which the caller reads PdfText and
             // PdfSafeFileName. This handler runs on the UI thread.
             DialogResult = DialogResult.OK;

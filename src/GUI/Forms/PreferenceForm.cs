@@ -11,7 +11,8 @@ namespace NotepadEnhanced.GUI.Forms {
         readonly MainForm _frmMain;
         readonly SupportedCultures _supportedCultures = new SupportedCultures();
         /// <summary>
-        /// The language guard starts out set so that the first fill of the list is ignored.
+        /// The language guard is set while the list is filled, so that a fill is never taken for
+        /// the user's choice.
         /// </summary>
         bool _loadingLanguages = true;
         /// <summary>
@@ -165,6 +166,7 @@ namespace NotepadEnhanced.GUI.Forms {
         /// culture.
         /// </summary>
         void ListAvailableLanguages() {
+            _loadingLanguages = true;
             comboLanguageSelect.SuspendLayout();
             comboLanguageSelect.Items.Clear();
             comboLanguageSelect.Items.AddRange(_supportedCultures.ToStringArray());
@@ -194,9 +196,9 @@ namespace NotepadEnhanced.GUI.Forms {
             chkLeft.Checked = chkMiddle.Checked = false;
         }
         void comboLanguageSelect_SelectedIndexChanged(object sender, EventArgs e) {
-            // True only until the first fill of the list; setting SelectedIndex while filling
-            // raises this event, and without the flag opening the dialog would store a culture and
-            // ask to restart.
+            // True while the list is filled; setting SelectedIndex while filling raises this event,
+            // and without the flag opening the dialog or restoring the defaults would store a
+            // culture and ask to restart.
             if (_loadingLanguages) return;
             // Re-selecting the entry already chosen does nothing, so the restart prompt appears
             // only for a real change.

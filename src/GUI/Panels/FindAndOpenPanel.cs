@@ -122,9 +122,11 @@ namespace NotepadEnhanced.GUI.Panels
 
             _pathBuffer.Clear();
             btnAppend.Enabled = btnOpenSelected.Enabled = true;
-            btnSearchCurrentDrive.Enabled = btnSearchUserDir.Enabled = true;
+            // A cancelled run stays busy until its completion handler runs, and RunWorkerAsync
+            // throws while it is, so the search buttons wait for that handler.
+            btnSearchCurrentDrive.Enabled = btnSearchUserDir.Enabled = !fileFinder.IsBusy;
             btnCancel.Visible = false;
-            btnImFeelingLucky.Enabled = true;
+            btnImFeelingLucky.Enabled = !fileFinder.IsBusy;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -135,9 +137,10 @@ namespace NotepadEnhanced.GUI.Panels
 
         private void txtInput_TextChanged(object sender, EventArgs e)
         {
-            // Disable the search buttons if there is no text, enable them otherwise
+            // Disable the search buttons if there is no text or a search is running, enable them
+            // otherwise
             btnImFeelingLucky.Enabled = btnSearchCurrentDrive.Enabled = btnSearchUserDir.Enabled =
-                txtInput.Text.Length > 0;
+                txtInput.Text.Length > 0 && !fileFinder.IsBusy;
 
             // Reset the color for the input field
             if (txtInput.BackColor == SettingsBase<UserSettings>.Instance.SearchDoneColor)
@@ -149,8 +152,8 @@ namespace NotepadEnhanced.GUI.Panels
         private void txtInput_KeyDown(object sender, KeyEventArgs e)
         {
             // If the user pressed the enter key, then start the search
-            // just as if the user clicked the search button
-            if (e.KeyCode == Keys.Return)
+            // just as if the user clicked the search button, which needs some text
+            if (e.KeyCode == Keys.Return && txtInput.Text.Length > 0)
             {
                 // Stops Enter from also reaching KeyPress as a character.
                 e.SuppressKeyPress = true;
@@ -300,6 +303,13 @@ namespace NotepadEnhanced.GUI.Panels
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+
+            // However the panel goes, a running search stops with it instead of filling the
+            // disposed grid.
+            if (disposing && fileFinder.IsBusy)
+            {
+                fileFinder.CancelAsync();
             }
 
             base.Dispose(disposing);

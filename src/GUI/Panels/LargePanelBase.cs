@@ -111,10 +111,13 @@ namespace NotepadEnhanced.GUI.Panels
             get { return _tsmiRelated; }
             set
             {
+                if (_tsmiRelated != null)
+                    _tsmiRelated.CheckedChanged -= _relatedMenuItem_CheckedChanged;
                 _tsmiRelated = value;
 
                 // The value must not be null, since the handler is attached without a check. From
-                // then on, unchecking this item disposes the panel.
+                // then on, until another item is set or the panel is disposed, unchecking this item
+                // disposes the panel.
                 _tsmiRelated.CheckedChanged += _relatedMenuItem_CheckedChanged;
             }
         }
@@ -138,6 +141,8 @@ namespace NotepadEnhanced.GUI.Panels
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null)) components.Dispose();
+            // The menu item outlives the panel, so it lets go of the panel here.
+            if (disposing && _tsmiRelated != null) _tsmiRelated.CheckedChanged -= _relatedMenuItem_CheckedChanged;
 
             base.Dispose(disposing);
         }
