@@ -36,7 +36,7 @@ namespace NotepadEnhanced.Tests
                 TestUi.Field<NumericUpDown>(preferences, "nudNumberPadding").Value = 17;
                 Assert.All(main.LineNumberStrips, strip => Assert.Equal(17, strip.NumberPadding));
 
-                TestUi.Field<RadioButton>(preferences, "radioUnderlined").PerformClick();
+                TestUi.Field<RadioButton>(preferences, "radioBoxed").PerformClick();
                 Assert.All(main.LineNumberStrips, strip => Assert.Equal(LineNumberStyle.Boxed, strip.Style));
 
                 TestUi.Field<TextBox>(preferences, "txtSigInsert").Text = "Signed";
@@ -68,7 +68,7 @@ namespace NotepadEnhanced.Tests
                     languages.SelectedItem = CultureInfo.GetCultureInfo("de").NativeName));
                 Assert.Equal("de", UserSettings.Instance.Culture);
                 TestUi.Field<NumericUpDown>(preferences, "nudNumberPadding").Value = 7;
-                TestUi.Field<RadioButton>(preferences, "radioUnderlined").PerformClick();
+                TestUi.Field<RadioButton>(preferences, "radioBoxed").PerformClick();
                 TestUi.Field<CheckBox>(preferences, "chkDockRight").Checked = true;
                 TestUi.Call(preferences, "chkDockRight_Click", null, EventArgs.Empty);
                 Assert.All(main.LineNumberStrips, strip => Assert.True(strip.DockToRight));

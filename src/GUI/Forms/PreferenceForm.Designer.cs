@@ -59,7 +59,7 @@ namespace NotepadEnhanced.GUI.Forms {
             this.label5 = new System.Windows.Forms.Label();
             this.nudNumberPadding = new System.Windows.Forms.NumericUpDown();
             this.label4 = new System.Windows.Forms.Label();
-            this.radioUnderlined = new System.Windows.Forms.RadioButton();
+            this.radioBoxed = new System.Windows.Forms.RadioButton();
             this.radioOffset = new System.Windows.Forms.RadioButton();
             this.radioNone = new System.Windows.Forms.RadioButton();
             this.label2 = new System.Windows.Forms.Label();
@@ -392,7 +392,7 @@ namespace NotepadEnhanced.GUI.Forms {
             this.groupLineNumbering.Controls.Add(this.label5);
             this.groupLineNumbering.Controls.Add(this.nudNumberPadding);
             this.groupLineNumbering.Controls.Add(this.label4);
-            this.groupLineNumbering.Controls.Add(this.radioUnderlined);
+            this.groupLineNumbering.Controls.Add(this.radioBoxed);
             this.groupLineNumbering.Controls.Add(this.radioOffset);
             this.groupLineNumbering.Controls.Add(this.radioNone);
             this.groupLineNumbering.Controls.Add(this.label2);
@@ -452,14 +452,14 @@ namespace NotepadEnhanced.GUI.Forms {
             resources.ApplyResources(this.label4, "label4");
             this.label4.Name = "label4";
             // 
-            // radioUnderlined
+            // radioBoxed
             // 
-            resources.ApplyResources(this.radioUnderlined, "radioUnderlined");
-            this.radioUnderlined.Name = "radioUnderlined";
-            this.radioUnderlined.TabStop = true;
-            this.toolTip.SetToolTip(this.radioUnderlined, resources.GetString("radioUnderlined.ToolTip"));
-            this.radioUnderlined.UseVisualStyleBackColor = true;
-            this.radioUnderlined.Click += new System.EventHandler(this.radioUnderlined_Click);
+            resources.ApplyResources(this.radioBoxed, "radioBoxed");
+            this.radioBoxed.Name = "radioBoxed";
+            this.radioBoxed.TabStop = true;
+            this.toolTip.SetToolTip(this.radioBoxed, resources.GetString("radioBoxed.ToolTip"));
+            this.radioBoxed.UseVisualStyleBackColor = true;
+            this.radioBoxed.Click += new System.EventHandler(this.radioBoxed_Click);
             // 
             // radioOffset
             // 
@@ -752,7 +752,7 @@ namespace NotepadEnhanced.GUI.Forms {
         GroupBox groupLineNumbering;
         NumericUpDown nudNumberPadding;
         Label label4;
-        RadioButton radioUnderlined;
+        RadioButton radioBoxed;
         RadioButton radioOffset;
         RadioButton radioNone;
         Label label2;

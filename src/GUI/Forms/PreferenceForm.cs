@@ -125,8 +125,7 @@ namespace NotepadEnhanced.GUI.Forms {
 
             ListAvailableLanguages();
 
-            // Boxed is shown by radioUnderlined. An unknown style shows Offset on screen but
-            // leaves the stored style unchanged.
+            // An unknown style shows Offset on screen but leaves the stored style unchanged.
             switch(UserSettings.Instance.LineNumStyle) {
                 case GUI.Controls.LineNumberStyle.None:
                     radioNone.Checked = true;
@@ -135,7 +134,7 @@ namespace NotepadEnhanced.GUI.Forms {
                     radioOffset.Checked = true;
                     break;
                 case GUI.Controls.LineNumberStyle.Boxed:
-                    radioUnderlined.Checked = true;
+                    radioBoxed.Checked = true;
                     break;
                 default:
                     radioOffset.Checked = true;
@@ -432,7 +431,7 @@ namespace NotepadEnhanced.GUI.Forms {
                 ln.Style = GUI.Controls.LineNumberStyle.OffsetColors;
             }
         }
-        void radioUnderlined_Click(object sender, EventArgs e) {
+        void radioBoxed_Click(object sender, EventArgs e) {
             UserSettings.Instance.LineNumStyle = GUI.Controls.LineNumberStyle.Boxed;
             foreach (var ln in _frmMain.LineNumberStrips) {
                 ln.Style = GUI.Controls.LineNumberStyle.Boxed;
