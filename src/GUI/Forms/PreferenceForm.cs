@@ -453,11 +453,11 @@ namespace NotepadEnhanced.GUI.Forms {
             // Reset would also reset the culture and boot count, so both are taken first and
             // written back. Keeping the culture keeps the settings matching the language the
             // running interface already uses.
-            var last_loaded_culture = UserSettings.Instance.Culture;
-            var boot_count = UserSettings.Instance.BootCount;
+            var lastLoadedCulture = UserSettings.Instance.Culture;
+            var bootCount = UserSettings.Instance.BootCount;
             UserSettings.Instance.Reset();
-            UserSettings.Instance.Culture = last_loaded_culture;
-            UserSettings.Instance.BootCount = boot_count;
+            UserSettings.Instance.Culture = lastLoadedCulture;
+            UserSettings.Instance.BootCount = bootCount;
             // Runs after Reset so the recent list is rebuilt against the default settings.
             RecentFileQue.Initialize();
             // Layout is suspended while every editor and strip is restyled, then resumed after the
