@@ -18,10 +18,10 @@ namespace NotepadEnhanced.GUI.Forms
 {
     public class PdfParsingForm : Form
     {
-        //Holds the converted pdf text onkte orm is closed
+        //Holds the converted pdf text once the form is closed
         private string _pdfText = string.Empty;
 
-        //Holds our pdf reader var to run futher operations after selecting a file
+        //Holds our pdf reader var to run further operations after selecting a file
         private PdfReader _pdfReader;
 
         //General Form initialization
@@ -56,7 +56,7 @@ namespace NotepadEnhanced.GUI.Forms
                     // Create a PdfReader Object with the select file name
                     _pdfReader = new PdfReader(_pdfFileName);
 
-                    //Remove the Annontation, Fields, Usage Rights, and Unused Objects since we just want Text.
+                    //Remove the Annotations, Fields, Usage Rights, and Unused Objects since we just want Text.
                     _pdfReader.RemoveAnnotations();
                     _pdfReader.RemoveFields();
                     _pdfReader.RemoveUsageRights();
@@ -64,14 +64,14 @@ namespace NotepadEnhanced.GUI.Forms
                 }
                 catch (InvalidPdfException)
                 {
-                    // need to reset our ui so we catch the error if it was the wrrong filetype.
+                    // need to reset our ui so we catch the error if it was the wrong filetype.
                     ResetUi();
                     MsgBox.Show(Strings.InvalidPDF);
                     return;
                 }
                 catch (Exception exc)
                 {
-                    // need to reset our ui so we catch the error if it was the wrrong filetype.
+                    // need to reset our ui so we catch the error if it was the wrong filetype.
                     ResetUi();
                     MsgBox.Show(exc.Message);
                     return;
@@ -91,7 +91,7 @@ namespace NotepadEnhanced.GUI.Forms
         
         private void ResetUi()
         {
-            // need to reset out UI so we can catch errors correctly.
+            // need to reset our UI so we can catch errors correctly.
             groupOptions.Enabled = false;
             btnBeginParsing.Enabled = false;
             btnPick.Text = Strings.SelectPDF;
@@ -117,12 +117,12 @@ namespace NotepadEnhanced.GUI.Forms
             if (chkRemoveSpaces.Checked)
                 _pdfText = Regex.Replace(_pdfText, @" +", " ");
 
-            // Removes the tabbing betwween paragraphs
+            // Removes the tabbing between paragraphs
             if (chkRemoveTabbing.Checked)
                 _pdfText = Regex.Replace(_pdfText, @"\t\t+", "\t");
 
 
-            // Deletes any line extended lines.
+            // Deletes any extended characters.
             if (chkRemoveExtended.Checked)
             {
                 for (var i = 0; i < _pdfText.Length; i++)
@@ -156,7 +156,7 @@ namespace NotepadEnhanced.GUI.Forms
                 _pdfText = StringOps.CapitalizeFirstLetterInSentences(_pdfText);
            
             // Determine what they want done with double spaces.
-            //W e want to check these statments last so we can correctly format everything above.
+            //We want to check these statements last so we can correctly format everything above.
 
             // deduce to single spaces
             if (radioDeduceSingle.Checked)
@@ -174,7 +174,7 @@ namespace NotepadEnhanced.GUI.Forms
                 _pdfText = Regex.Replace(_pdfText, @"\n\n\n+", "\n\n");
             }
 
-            // Remove all if we wnat to remove all double spacing
+            // Remove all if we want to remove all double spacing
             if (radioRemoveAll.Checked)
             {
                 // Replacing \n and \r separately turns each "\r\n" into two spaces.
