@@ -144,8 +144,7 @@ namespace NotepadEnhanced.GUI.Forms
             {
                 // Some pdfs have an error where it fails to convert a specific character. 
                 // Removing this box will fail the sentence correction if the convert is not resolved.
-                string charrembox = char.ConvertFromUtf32(10148);
-                _pdfText = _pdfText.Replace(charrembox, string.Empty);
+                _pdfText = _pdfText.Replace(char.ConvertFromUtf32(10148), string.Empty);
                 
                 // Some paragraphs end with "CHAPTER" this removes those.
                 _pdfText = StringOps.FixChapterInstances(_pdfText);
@@ -192,8 +191,7 @@ namespace NotepadEnhanced.GUI.Forms
             //iTextSharp String Builder
             var stringBuilder = new StringBuilder();
 
-            int i;
-            for (i = fromPage; i <= toPage; i++)
+            for (var i = fromPage; i <= toPage; i++)
             {
                 stringBuilder.Append(PdfTextExtractor.GetTextFromPage(_pdfReader, i));
                 
@@ -215,8 +213,8 @@ namespace NotepadEnhanced.GUI.Forms
             _pdfText = stringBuilder.ToString();
 
             //Following code was added due to accented characters, we need to remove them properly.
-            byte[] convertBytes = Encoding.Convert(System.Text.Encoding.Default, System.Text.Encoding.UTF8, System.Text.Encoding.Default.GetBytes(_pdfText));
-            _pdfText = System.Text.Encoding.UTF8.GetString(convertBytes);
+            byte[] convertBytes = Encoding.Convert(Encoding.Default, Encoding.UTF8, Encoding.Default.GetBytes(_pdfText));
+            _pdfText = Encoding.UTF8.GetString(convertBytes);
         }
         
         private void radioRange_CheckedChanged(object sender, EventArgs e)
