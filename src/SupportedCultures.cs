@@ -58,13 +58,12 @@ namespace NotepadEnhanced
             var cultureNames = new List<string>();
             for (var i = 0; i < _cultures.Count; i++)
             {
-                var cultureName = _cultures[i].NativeName;
                 // Compare English-based content of currentCulture...
                 if (_cultures[i].Name.Equals(Thread.CurrentThread.CurrentCulture.Name) ||
                     _cultures[i].Name.Equals(Thread.CurrentThread.CurrentCulture.Parent.Name))
                     DefaultCultureIndex = i;
 
-                cultureNames.Add(cultureName);
+                cultureNames.Add(_cultures[i].NativeName);
             }
             return cultureNames.ToArray();
         }
