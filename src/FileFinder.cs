@@ -44,7 +44,7 @@ namespace NotepadEnhanced
         /// Cancel-aware file search method
         /// </summary>
         /// <param name="root">starting directory to search</param>
-        private void WalkDirectoryTree(System.IO.DirectoryInfo root)
+        private void WalkDirectoryTree(DirectoryInfo root)
         {
             // Kept for the completion arguments, because DoWork never sets e.Cancel.
             _canceled = CancellationPending;
@@ -53,7 +53,7 @@ namespace NotepadEnhanced
             if (CancellationPending || _isFileFound) return;
 
             // Gather all files of this directory...
-            System.IO.FileInfo[] files = null;
+            FileInfo[] files = null;
             try
             {
                 files = root.GetFiles();
@@ -66,8 +66,7 @@ namespace NotepadEnhanced
             // An unreadable directory is skipped together with its whole subtree.
             if (files == null) return;
 
-            int i;
-            for (i = 0; i < files.Length; i++)
+            for (var i = 0; i < files.Length; i++)
                 if (files[i].Name.ToLowerInvariant().Contains(_searchingPattern))
                     if (YeildFirstFindOnly)
                     {
@@ -82,7 +81,7 @@ namespace NotepadEnhanced
                     }
 
             var sub = root.GetDirectories();
-            for (i = 0; i < sub.Length; i++)
+            for (var i = 0; i < sub.Length; i++)
                 // The profile is walked first on its own, so the drive walk passes it by. Linked
                 // folders are not followed: they lead into trees walked where they stand, or back up
                 // the tree without end, as /proc/<pid>/root does on Linux.
